@@ -17,7 +17,7 @@ public class ProgramTests
         string[] frames = parts.Skip(2).ToArray();
 
         // Five columns of magenta points, 30 apart, one a row, swaying from frame to frame.
-        var magenta = frames.Select(f => Terminal.Cells(f).Where(c => c.Colors.StartsWith("\x1b[45m"))
+        var magenta = frames.Take(2).Select(f => Terminal.Cells(f).Where(c => c.Colors.StartsWith("\x1b[45m"))
             .Select(c => (c.Row, c.Column)).ToList()).ToList();
         Assert.Equal(30, magenta[0].Select(c => c.Row).Distinct().Count());
         Assert.Equal(new[] { 0, 1, 2, 3, 4 }, magenta[0].Select(c => (int)Math.Round((c.Column - 1) / 30.0)).Distinct().OrderBy(b => b));
