@@ -5,7 +5,8 @@ public class ProgramTests
     [Fact]
     public void PlaysTheWholeDemoInATerminalAndExitsZeroAtFrame400()
     {
-        (string output, int exitCode) = Terminal.Run("mono PinkSineWaves.exe", 120, 30);
+        // Where there is no sound card ALSA writes a few lines on stderr; they are kept out of the screen.
+        (string output, int exitCode) = Terminal.Run("mono PinkSineWaves.exe 2>/dev/null", 120, 30);
 
         Assert.Equal(0, exitCode);
         // Mono clears the screen once as it starts; then the greeting comes, and every frame clears.
