@@ -10,7 +10,7 @@ public static class Helper
         Random rand = new ();
         foreach (char c in str)
         {
-            Console.Write($"{c}");
+            Console.Write(c);
             // rand.Next excludes its upper bound, so with the default slowness of 50 each
             // character waits between 25 and 149 ms; keep slowness at 25 or more, because
             // Task.Delay rejects negative delays other than -1, which waits forever.
