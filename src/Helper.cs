@@ -57,28 +57,28 @@ public static class Helper
             "          $$                $$",
             "          $$$$$$$$$$$$$$$$$$$$"
         };
-        // Each pass draws column y of every row at screen position (10 + y, 4 + i), writing a
+        // Each pass draws column x of every row at screen position (10 + x, 4 + i), writing a
         // space where a row is shorter. The loop ends after the first pass in which no row reaches
-        // y, so it runs one pass more than the longest row, 25 ms apart.
+        // x, so it runs one pass more than the longest row, 25 ms apart.
         bool unfinished = true;
-        int y = 0;
+        int x = 0;
         while (unfinished)
         {
             unfinished = false;
             for (int i = 0; i < rows.Count; i++)
             {
-                Console.SetCursorPosition(10 + y, 4 + i);
-                if (rows[i].Length > y)
+                Console.SetCursorPosition(10 + x, 4 + i);
+                if (rows[i].Length > x)
                 {
                     unfinished = true;
-                    Console.Write(rows[i][y]);
+                    Console.Write(rows[i][x]);
                 }
                 else
                 {
                     Console.Write(" ");
                 }
             }
-            y++;
+            x++;
             await Task.Delay(25);
         }
     }
